@@ -1,0 +1,13 @@
+namespace Distribution.Models;
+
+/// <summary>
+/// Kind of delivery vehicle.
+/// </summary>
+public enum VehicleType
+{
+    Car,
+    Truck,
+    Van,
+    Motorcycle,
+    Bicycle
+}
