@@ -72,10 +72,10 @@ public class ItemServiceTests
         Name: "Test Item",
         Description: null,
         CategoryId: Guid.NewGuid(),
-        StoreTypeId: null,
-        SupplierId: null,
+        SubCategoryId: null,
+        BrandId: null,
         BaseUomId: Guid.NewGuid(),
-        BasePrice: null,
+        SalePrice: null,
         Conversions: null);
 
     // -------------------------------------------------------------------------

@@ -2,8 +2,14 @@ namespace Distribution.Features.Category;
 
 public record CreateCategoryRequest(string Name);
 
+/// <summary>
+/// Only the name can be changed on an existing category.
+/// </summary>
 public record UpdateCategoryRequest(string Name);
 
+/// <summary>
+/// Parent category comes from the route, not the body.
+/// </summary>
 public record CreateSubCategoryRequest(string Name);
 
 public record UpdateSubCategoryRequest(string Name);

@@ -1,5 +1,8 @@
 namespace Distribution.Features.Sync
 {
+    /// <summary>
+    /// ErpId is the accounting-system key, and on a unit it marks the unit as not editable here.
+    /// </summary>
     public record SyncUomRequest(int ErpId, string Name);
 
     /// <summary>
@@ -8,7 +11,10 @@ namespace Distribution.Features.Sync
     /// </summary>
     public record SyncUomsPayload(List<SyncUomRequest> Items);
 
-    public record SyncSubCategoryRequest(int ErpId, string Name);
+    /// <summary>
+    /// ParentErpId names the parent category by its accounting-system id, not by a local Guid.
+    /// </summary>
+    public record SyncSubCategoryRequest(int ErpId, string Name, int ParentErpId);
 
     public record SyncCategoryRequest(
         int ErpId,
