@@ -21,7 +21,7 @@ public static class RoleAndPermissionSeed
     private static readonly Guid AreaManagerId = new("10000000-0000-0000-0000-000000000003");
     private static readonly Guid AreaSupervisorId = new("10000000-0000-0000-0000-000000000004");
     private static readonly Guid RegionalManagerId = new("10000000-0000-0000-0000-000000000005");
-    private static readonly Guid RegionalAgencyId = new("10000000-0000-0000-0000-000000000006");
+    public static readonly Guid RegionalAgencyId = new("10000000-0000-0000-0000-000000000006");
 
     /// <summary>
     /// Order matters: each permission's id comes from its position, so inserting or reordering
