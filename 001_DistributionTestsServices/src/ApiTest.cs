@@ -1,0 +1,105 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Http.Json;
+using Distribution.Data;
+using Distribution.Features.Auth;
+using Distribution.Features.User;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using MySqlConnector;
+
+namespace Distribution.Tests.Services;
+
+/// <summary>
+/// The real program, started in-process once for the run on a MariaDB database of its own: the
+/// program's migrations make it at start and it is dropped at the end. The first user comes from
+/// the Admin settings, as on a real start.
+/// </summary>
+public class ApiFactory : WebApplicationFactory<Program>
+{
+    public const string AdminUsername = "admin";
+    public const string AdminPassword = "admin-test-password";
+    private readonly string _database = $"distribution_test_{Guid.NewGuid():N}";
+
+    protected override void ConfigureWebHost(IWebHostBuilder builder)
+    {
+        builder.UseSetting("Admin:Username", AdminUsername);
+        builder.UseSetting("Admin:Password", AdminPassword);
+        builder.ConfigureAppConfiguration((context, config) => config.AddInMemoryCollection(new Dictionary<string, string?>
+        {
+            ["ConnectionStrings:Default"] = new MySqlConnectionStringBuilder(
+                context.Configuration.GetConnectionString("Default")!) { Database = _database }.ConnectionString
+        }));
+    }
+
+    public override async ValueTask DisposeAsync()
+    {
+        using (var scope = Services.CreateScope())
+            await scope.ServiceProvider.GetRequiredService<AppDBContext>().Database.EnsureDeletedAsync();
+        await base.DisposeAsync();
+    }
+}
+
+[CollectionDefinition("api")]
+public class ApiCollection : ICollectionFixture<ApiFactory>;
+
+/// <summary>
+/// Base of the tests that call the running API over HTTP with a signed-in user's token. All of them
+/// share one database, so each makes the rows it needs and asserts on those alone.
+/// </summary>
+[Collection("api")]
+public abstract class ApiTest(ApiFactory api)
+{
+    protected static readonly Guid SalesRepRoleId = new("10000000-0000-0000-0000-000000000001");
+    protected static readonly Guid RegionalManagerRoleId = new("10000000-0000-0000-0000-000000000005");
+    protected static readonly Guid RegionalAgencyRoleId = new("10000000-0000-0000-0000-000000000006");
+
+    protected ApiFactory Api { get; } = api;
+
+    protected Task<HttpResponseMessage> LoginAsync(string username, string password)
+        => Api.CreateClient().PostAsJsonAsync("/api/auth/login", new LoginRequest(username, password));
+
+    protected async Task<HttpClient> SignInAsync(string username, string password)
+    {
+        var login = await Expect<LoginResponse>(LoginAsync(username, password), HttpStatusCode.OK);
+        var client = Api.CreateClient();
+        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", login.Token);
+        return client;
+    }
+
+    protected Task<HttpClient> AdminAsync() => SignInAsync(ApiFactory.AdminUsername, ApiFactory.AdminPassword);
+
+    /// <summary>
+    /// Creates a user with the role through the API and signs in as that user.
+    /// </summary>
+    protected async Task<(HttpClient Client, UserResponse User)> NewUserAsync(Guid roleId)
+    {
+        var username = $"user-{Guid.NewGuid():N}";
+        var user = await Expect<UserResponse>((await AdminAsync()).PostAsJsonAsync("/api/users",
+            new CreateUserRequest(username, "pw-" + username, "Test User", roleId, null)), HttpStatusCode.Created);
+        return (await SignInAsync(username, "pw-" + username), user);
+    }
+
+    protected async Task<T> WithDbAsync<T>(Func<AppDBContext, Task<T>> work)
+    {
+        using var scope = Api.Services.CreateScope();
+        return await work(scope.ServiceProvider.GetRequiredService<AppDBContext>());
+    }
+
+    protected static async Task<T> Expect<T>(Task<HttpResponseMessage> call, HttpStatusCode status)
+    {
+        var response = await Expect(call, status);
+        return (await response.Content.ReadFromJsonAsync<T>())!;
+    }
+
+    protected static async Task<HttpResponseMessage> Expect(Task<HttpResponseMessage> call, HttpStatusCode status)
+    {
+        var response = await call;
+        Assert.True(response.StatusCode == status,
+            $"expected {status}, got {response.StatusCode}: {await response.Content.ReadAsStringAsync()}");
+        return response;
+    }
+}
