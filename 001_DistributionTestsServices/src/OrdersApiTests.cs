@@ -1,0 +1,74 @@
+using System.Net;
+using System.Net.Http.Json;
+using Distribution.Features.Category;
+using Distribution.Features.Item;
+using Distribution.Features.Order;
+using Distribution.Features.Region;
+using Distribution.Features.Route;
+using Distribution.Features.Store;
+using Distribution.Features.Uom;
+using Distribution.Features.User;
+
+namespace Distribution.Tests.Services;
+
+public class OrdersApiTests(ApiFactory api) : ApiTest(api)
+{
+    private static async Task<Guid> StoreAsync(HttpClient admin)
+    {
+        var region = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("West")), HttpStatusCode.Created);
+        var route = await Expect<RouteResponse>(admin.PostAsJsonAsync("/api/routes",
+            new CreateRouteRequest(region.Id, "W1", "A", "B", 1m)), HttpStatusCode.Created);
+        return (await Expect<StoreResponse>(admin.PostAsJsonAsync("/api/stores",
+            new CreateStoreRequest(route.Id, "Owner", "Shop", "Street", 0m, 0m, 0m, 0m)), HttpStatusCode.Created)).Id;
+    }
+
+    [Fact]
+    public async Task Orders_CreateWithLinesListGetByStoreUpdateDelete()
+    {
+        var admin = await AdminAsync();
+        var store = await StoreAsync(admin);
+        var category = await Expect<CategorySummaryResponse>(admin.PostAsJsonAsync("/api/categories", new CreateCategoryRequest("Food")), HttpStatusCode.Created);
+        var uom = await Expect<UomResponse>(admin.PostAsJsonAsync("/api/uoms", new CreateUomRequest("Each")), HttpStatusCode.Created);
+        async Task<Guid> ItemAsync() => (await Expect<ItemDetailResponse>(admin.PostAsJsonAsync("/api/items",
+            new CreateItemRequest($"SKU-{Guid.NewGuid():N}", "Rice", null, category.Id, null, null, uom.Id, 2m, [])), HttpStatusCode.Created)).Id;
+        var rice = await ItemAsync();
+        var beans = await ItemAsync();
+
+        var order = await Expect<OrderResponse>(admin.PostAsJsonAsync("/api/orders",
+            new CreateOrderRequest(store, new DateTime(2026, 12, 1), 30m, [new(rice, 10), new(beans, 5)])), HttpStatusCode.Created);
+        Assert.Contains(await Expect<List<OrderResponse>>(admin.GetAsync("/api/orders"), HttpStatusCode.OK), o => o.Id == order.Id);
+        var read = await Expect<OrderResponse>(admin.GetAsync($"/api/orders/{order.Id}"), HttpStatusCode.OK);
+        Assert.Equal([(beans, 5), (rice, 10)], read.Items.Select(i => (i.ItemId, i.Quantity)).OrderBy(i => i.Quantity));
+        Assert.Equal([order.Id], (await Expect<List<OrderResponse>>(admin.GetAsync($"/api/orders/store/{store}"), HttpStatusCode.OK)).Select(o => o.Id));
+
+        var updated = await Expect<OrderResponse>(admin.PutAsJsonAsync($"/api/orders/{order.Id}",
+            new UpdateOrderRequest(new DateTime(2026, 12, 2), 42m)), HttpStatusCode.OK);
+        Assert.Equal((new DateTime(2026, 12, 2), 42m, 2), (updated.OrderDate, updated.TotalAmount, updated.Items.Count));
+
+        await Expect(admin.DeleteAsync($"/api/orders/{order.Id}"), HttpStatusCode.NoContent);
+        await Expect(admin.GetAsync($"/api/orders/{order.Id}"), HttpStatusCode.NotFound);
+        Assert.Empty(await Expect<List<OrderResponse>>(admin.GetAsync($"/api/orders/store/{store}"), HttpStatusCode.OK));
+        await Expect(admin.DeleteAsync($"/api/orders/{order.Id}"), HttpStatusCode.NotFound);
+    }
+
+    [Fact]
+    public async Task Orders_ForAStoreOutsideTheUsersScope_AreForbidden()
+    {
+        var admin = await AdminAsync();
+        var own = await StoreAsync(admin);
+        var foreign = await StoreAsync(admin);
+        var (client, user) = await NewUserAsync(SalesRepRoleId);
+        await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/scope", new AssignUserScopeRequest([], [], [own])), HttpStatusCode.NoContent);
+
+        var order = await Expect<OrderResponse>(client.PostAsJsonAsync("/api/orders",
+            new CreateOrderRequest(own, DateTime.Today, 1m, [])), HttpStatusCode.Created);
+        await Expect(client.GetAsync($"/api/orders/store/{own}"), HttpStatusCode.OK);
+
+        await Expect(client.PostAsJsonAsync("/api/orders", new CreateOrderRequest(foreign, DateTime.Today, 1m, [])), HttpStatusCode.Forbidden);
+        await Expect(client.GetAsync($"/api/orders/store/{foreign}"), HttpStatusCode.Forbidden);
+        var foreignOrder = await Expect<OrderResponse>(admin.PostAsJsonAsync("/api/orders",
+            new CreateOrderRequest(foreign, DateTime.Today, 1m, [])), HttpStatusCode.Created);
+        await Expect(client.PutAsJsonAsync($"/api/orders/{foreignOrder.Id}", new UpdateOrderRequest(DateTime.Today, 9m)), HttpStatusCode.NotFound);
+        await Expect(client.PutAsJsonAsync($"/api/orders/{order.Id}", new UpdateOrderRequest(DateTime.Today, 9m)), HttpStatusCode.OK);
+    }
+}
