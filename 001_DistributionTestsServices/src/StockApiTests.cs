@@ -83,6 +83,9 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
             new DamageRequest(item, warehouse, LocationType.Warehouse, 4m, "BROKEN")), HttpStatusCode.BadRequest);
         await Expect(client.PostAsJsonAsync("/api/stock/adjustment",
             new AdjustmentRequest(item, warehouse, LocationType.Warehouse, -4m, "COUNT")), HttpStatusCode.BadRequest);
+        // A location with no balance yet holds nothing to take away.
+        await Expect(client.PostAsJsonAsync("/api/stock/adjustment",
+            new AdjustmentRequest(item, vehicle, LocationType.Vehicle, -1m, "COUNT")), HttpStatusCode.BadRequest);
 
         // Nothing in the API clears AllowCustomerReturn, so the test clears it in the database.
         await WithDbAsync(db => db.Categories.Where(c => c.Id == category)

@@ -201,11 +201,9 @@ public class StockService(
         Guid userId,
         CancellationToken ct = default)
     {
-        // Negative adjustment must not send stock below zero
+        // Negative adjustment must not send stock below zero; a location with no row holds none.
         var balance = await repo.GetBalanceAsync(request.ItemId, request.LocationId);
-        // A missing balance skips this check, so a negative adjustment on a location with no row
-        // creates a balance that starts below zero.
-        if (balance is not null && balance.Quantity + request.Quantity < 0)
+        if ((balance?.Quantity ?? 0) + request.Quantity < 0)
             throw new InvalidOperationException("Adjustment would result in negative stock.");
 
         // Quantity is stored unsigned and the sign goes into direction: negative fills only the
