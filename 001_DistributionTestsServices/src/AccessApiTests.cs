@@ -3,7 +3,6 @@ using System.Net.Http.Json;
 using Distribution.Features.Order;
 using Distribution.Features.Region;
 using Distribution.Features.Role;
-using Distribution.Features.Route;
 using Distribution.Features.Store;
 using Distribution.Features.User;
 
@@ -55,23 +54,18 @@ public class AccessApiTests(ApiFactory api) : ApiTest(api)
     public async Task ScopedUser_SeesOnlyStoresAndOrdersReachedThroughScopes()
     {
         var admin = await AdminAsync();
-        var regionA = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("A")), HttpStatusCode.Created);
-        var regionB = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("B")), HttpStatusCode.Created);
-        async Task<Guid> RouteIn(Guid regionId) => (await Expect<RouteResponse>(admin.PostAsJsonAsync("/api/routes",
-            new CreateRouteRequest(regionId, "R", "S", "E", 1m)), HttpStatusCode.Created)).Id;
-        async Task<Guid> StoreOn(Guid routeId) => (await Expect<StoreResponse>(admin.PostAsJsonAsync("/api/stores",
-            new CreateStoreRequest(routeId, "Owner", "Shop", "Street", 0m, 0m, 0m, 0m)), HttpStatusCode.Created)).Id;
-        var routeInA = await RouteIn(regionA.Id);
-        var routeB1 = await RouteIn(regionB.Id);
-        var routeB2 = await RouteIn(regionB.Id);
-        var viaRegion = await StoreOn(routeInA);
-        var viaRoute = await StoreOn(routeB1);
-        var direct = await StoreOn(routeB2);
-        var outside = await StoreOn(routeB2);
+        var regionA = await RegionAsync(admin);
+        var regionB = await RegionAsync(admin);
+        var routeB1 = await RouteAsync(admin, regionB);
+        var routeB2 = await RouteAsync(admin, regionB);
+        var viaRegion = await StoreAsync(admin, await RouteAsync(admin, regionA));
+        var viaRoute = await StoreAsync(admin, routeB1);
+        var direct = await StoreAsync(admin, routeB2);
+        var outside = await StoreAsync(admin, routeB2);
 
         var (client, user) = await NewUserAsync(SalesRepRoleId);
         await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/scope",
-            new AssignUserScopeRequest([regionA.Id], [routeB1], [direct])), HttpStatusCode.NoContent);
+            new AssignUserScopeRequest([regionA], [routeB1], [direct])), HttpStatusCode.NoContent);
 
         var stores = await Expect<List<StoreResponse>>(client.GetAsync("/api/stores"), HttpStatusCode.OK);
         Assert.Equal(new[] { viaRegion, viaRoute, direct }.Order(), stores.Select(s => s.Id).Order());

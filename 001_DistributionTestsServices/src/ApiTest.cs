@@ -3,6 +3,12 @@ using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using Distribution.Data;
 using Distribution.Features.Auth;
+using Distribution.Features.Category;
+using Distribution.Features.Item;
+using Distribution.Features.Region;
+using Distribution.Features.Route;
+using Distribution.Features.Store;
+using Distribution.Features.Uom;
 using Distribution.Features.User;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -82,6 +88,35 @@ public abstract class ApiTest(ApiFactory api)
             new CreateUserRequest(username, "pw-" + username, "Test User", roleId, null)), HttpStatusCode.Created);
         return (await SignInAsync(username, "pw-" + username), user);
     }
+
+    protected static async Task<T> CreatedAsync<T>(HttpClient client, string url, object body)
+        => await Expect<T>(client.PostAsJsonAsync(url, body), HttpStatusCode.Created);
+
+    protected static async Task<Guid> RegionAsync(HttpClient client, string name = "Region")
+        => (await CreatedAsync<RegionResponse>(client, "/api/regions", new CreateRegionRequest(name))).Id;
+
+    protected static async Task<Guid> RouteAsync(HttpClient client, Guid regionId)
+        => (await CreatedAsync<RouteResponse>(client, "/api/routes", new CreateRouteRequest(regionId, "Route", "Start", "End", 1m))).Id;
+
+    protected static async Task<Guid> StoreAsync(HttpClient client, Guid routeId)
+        => (await CreatedAsync<StoreResponse>(client, "/api/stores",
+            new CreateStoreRequest(routeId, "Owner", "Shop", "Street", 0m, 0m, 0m, 0m))).Id;
+
+    protected static async Task<Guid> CategoryAsync(HttpClient client, string name = "Drinks")
+        => (await CreatedAsync<CategorySummaryResponse>(client, "/api/categories", new CreateCategoryRequest(name))).Id;
+
+    protected static async Task<Guid> UomAsync(HttpClient client, string name = "Each")
+        => (await CreatedAsync<UomResponse>(client, "/api/uoms", new CreateUomRequest(name))).Id;
+
+    /// <summary>
+    /// An item named Cola with a SKU of its own.
+    /// </summary>
+    protected static CreateItemRequest NewItem(Guid categoryId, Guid baseUomId, Guid? subCategoryId = null, Guid? brandId = null,
+        List<UomConversionRequest>? conversions = null)
+        => new($"SKU-{Guid.NewGuid():N}", "Cola", "Can", categoryId, subCategoryId, brandId, baseUomId, 1.25m, conversions ?? []);
+
+    protected static async Task<Guid> ItemAsync(HttpClient client, Guid categoryId, Guid baseUomId)
+        => (await CreatedAsync<ItemDetailResponse>(client, "/api/items", NewItem(categoryId, baseUomId))).Id;
 
     protected async Task<T> WithDbAsync<T>(Func<AppDBContext, Task<T>> work)
     {

@@ -13,18 +13,8 @@ namespace Distribution.Tests.Services;
 /// </summary>
 public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
 {
-    private static async Task<Guid> CategoryAsync(HttpClient client, string name = "Drinks")
-        => (await Expect<CategorySummaryResponse>(client.PostAsJsonAsync("/api/categories", new CreateCategoryRequest(name)), HttpStatusCode.Created)).Id;
-
-    private static async Task<Guid> UomAsync(HttpClient client, string name)
-        => (await Expect<UomResponse>(client.PostAsJsonAsync("/api/uoms", new CreateUomRequest(name)), HttpStatusCode.Created)).Id;
-
     private static async Task<Guid> BrandAsync(HttpClient client, string name)
-        => (await Expect<BrandResponse>(client.PostAsJsonAsync("/api/brands", new CreateBrandRequest(name)), HttpStatusCode.Created)).Id;
-
-    private static CreateItemRequest NewItem(Guid categoryId, Guid baseUomId, Guid? subCategoryId = null, Guid? brandId = null,
-        List<UomConversionRequest>? conversions = null)
-        => new($"SKU-{Guid.NewGuid():N}", "Cola", "Can", categoryId, subCategoryId, brandId, baseUomId, 1.25m, conversions ?? []);
+        => (await CreatedAsync<BrandResponse>(client, "/api/brands", new CreateBrandRequest(name))).Id;
 
     [Fact]
     public async Task Categories_WithSubCategories_CreateListGetRenameDelete()
@@ -57,9 +47,9 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
         var sub = await Expect<SubCategoryResponse>(client.PostAsJsonAsync($"/api/categories/{category}/subcategories",
             new CreateSubCategoryRequest("Soda")), HttpStatusCode.OK);
         var otherCategory = await CategoryAsync(client, "Snacks");
-        var uom = await UomAsync(client, "Each");
-        await Expect(client.PostAsJsonAsync("/api/items", NewItem(category, uom, sub.Id)), HttpStatusCode.Created);
-        await Expect(client.PostAsJsonAsync("/api/items", NewItem(otherCategory, uom)), HttpStatusCode.Created);
+        var uom = await UomAsync(client);
+        await CreatedAsync<ItemDetailResponse>(client, "/api/items", NewItem(category, uom, sub.Id));
+        await ItemAsync(client, otherCategory, uom);
 
         await Expect(client.DeleteAsync($"/api/subcategories/{sub.Id}"), HttpStatusCode.NotFound);
         await Expect(client.DeleteAsync($"/api/categories/{otherCategory}"), HttpStatusCode.NotFound);
@@ -96,10 +86,9 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
         await Expect(client.GetAsync($"/api/uoms/{box}"), HttpStatusCode.NotFound);
 
         // A base unit and a unit named only by a conversion are both in use.
-        var each = await UomAsync(client, "Each");
+        var each = await UomAsync(client);
         var pack = await UomAsync(client, "Pack");
-        await Expect(client.PostAsJsonAsync("/api/items",
-            NewItem(await CategoryAsync(client), each, conversions: [new(pack, each, 6m)])), HttpStatusCode.Created);
+        await CreatedAsync<ItemDetailResponse>(client, "/api/items", NewItem(await CategoryAsync(client), each, conversions: [new(pack, each, 6m)]));
         await Expect(client.DeleteAsync($"/api/uoms/{each}"), HttpStatusCode.NotFound);
         await Expect(client.DeleteAsync($"/api/uoms/{pack}"), HttpStatusCode.NotFound);
     }
@@ -111,22 +100,22 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
         var category = await CategoryAsync(client);
         var otherCategory = await CategoryAsync(client, "Snacks");
         var brand = await BrandAsync(client, "Fizz");
-        var each = await UomAsync(client, "Each");
+        var each = await UomAsync(client);
         var pack = await UomAsync(client, "Pack");
         var crate = await UomAsync(client, "Crate");
 
-        var item = await Expect<ItemDetailResponse>(client.PostAsJsonAsync("/api/items",
-            NewItem(category, each, brandId: brand, conversions: [new(pack, each, 6m)])), HttpStatusCode.Created);
+        var item = await CreatedAsync<ItemDetailResponse>(client, "/api/items",
+            NewItem(category, each, brandId: brand, conversions: [new(pack, each, 6m)]));
         Assert.Equal(("Drinks", "Fizz", "Each"), (item.CategoryName, item.BrandName, item.BaseUomName));
         var conversion = Assert.Single(item.Conversions);
         Assert.Equal(("Pack", "Each", 6m), (conversion.FromUomName, conversion.ToUomName, conversion.Factor));
-        var other = await Expect<ItemDetailResponse>(client.PostAsJsonAsync("/api/items", NewItem(otherCategory, each)), HttpStatusCode.Created);
+        var other = await ItemAsync(client, otherCategory, each);
 
         var byCategory = await Expect<List<ItemSummaryResponse>>(client.GetAsync($"/api/items?categoryId={category}"), HttpStatusCode.OK);
         Assert.Equal([item.Id], byCategory.Select(i => i.Id));
         var byBrand = await Expect<List<ItemSummaryResponse>>(client.GetAsync($"/api/items?brandId={brand}&categoryId={otherCategory}"), HttpStatusCode.OK);
         Assert.Empty(byBrand);
-        Assert.Contains(await Expect<List<ItemSummaryResponse>>(client.GetAsync("/api/items"), HttpStatusCode.OK), i => i.Id == other.Id);
+        Assert.Contains(await Expect<List<ItemSummaryResponse>>(client.GetAsync("/api/items"), HttpStatusCode.OK), i => i.Id == other);
 
         await Expect(client.PutAsJsonAsync($"/api/items/{item.Id}",
             new UpdateItemRequest("Cola Zero", null, otherCategory, null, null, each, 2m)), HttpStatusCode.OK);
@@ -147,8 +136,8 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
     public async Task Items_RepeatedSku_GivesConflict_EvenAfterDelete()
     {
         var client = await AdminAsync();
-        var request = NewItem(await CategoryAsync(client), await UomAsync(client, "Each"));
-        var item = await Expect<ItemDetailResponse>(client.PostAsJsonAsync("/api/items", request), HttpStatusCode.Created);
+        var request = NewItem(await CategoryAsync(client), await UomAsync(client));
+        var item = await CreatedAsync<ItemDetailResponse>(client, "/api/items", request);
         await Expect(client.PostAsJsonAsync("/api/items", request), HttpStatusCode.Conflict);
         await Expect(client.DeleteAsync($"/api/items/{item.Id}"), HttpStatusCode.NoContent);
         await Expect(client.PostAsJsonAsync("/api/items", request), HttpStatusCode.Conflict);

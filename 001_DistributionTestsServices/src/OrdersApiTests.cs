@@ -1,12 +1,6 @@
 using System.Net;
 using System.Net.Http.Json;
-using Distribution.Features.Category;
-using Distribution.Features.Item;
 using Distribution.Features.Order;
-using Distribution.Features.Region;
-using Distribution.Features.Route;
-using Distribution.Features.Store;
-using Distribution.Features.Uom;
 using Distribution.Features.User;
 
 namespace Distribution.Tests.Services;
@@ -14,25 +8,17 @@ namespace Distribution.Tests.Services;
 public class OrdersApiTests(ApiFactory api) : ApiTest(api)
 {
     private static async Task<Guid> StoreAsync(HttpClient admin)
-    {
-        var region = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("West")), HttpStatusCode.Created);
-        var route = await Expect<RouteResponse>(admin.PostAsJsonAsync("/api/routes",
-            new CreateRouteRequest(region.Id, "W1", "A", "B", 1m)), HttpStatusCode.Created);
-        return (await Expect<StoreResponse>(admin.PostAsJsonAsync("/api/stores",
-            new CreateStoreRequest(route.Id, "Owner", "Shop", "Street", 0m, 0m, 0m, 0m)), HttpStatusCode.Created)).Id;
-    }
+        => await StoreAsync(admin, await RouteAsync(admin, await RegionAsync(admin)));
 
     [Fact]
     public async Task Orders_CreateWithLinesListGetByStoreUpdateDelete()
     {
         var admin = await AdminAsync();
         var store = await StoreAsync(admin);
-        var category = await Expect<CategorySummaryResponse>(admin.PostAsJsonAsync("/api/categories", new CreateCategoryRequest("Food")), HttpStatusCode.Created);
-        var uom = await Expect<UomResponse>(admin.PostAsJsonAsync("/api/uoms", new CreateUomRequest("Each")), HttpStatusCode.Created);
-        async Task<Guid> ItemAsync() => (await Expect<ItemDetailResponse>(admin.PostAsJsonAsync("/api/items",
-            new CreateItemRequest($"SKU-{Guid.NewGuid():N}", "Rice", null, category.Id, null, null, uom.Id, 2m, [])), HttpStatusCode.Created)).Id;
-        var rice = await ItemAsync();
-        var beans = await ItemAsync();
+        var category = await CategoryAsync(admin);
+        var uom = await UomAsync(admin);
+        var rice = await ItemAsync(admin, category, uom);
+        var beans = await ItemAsync(admin, category, uom);
 
         var order = await Expect<OrderResponse>(admin.PostAsJsonAsync("/api/orders",
             new CreateOrderRequest(store, new DateTime(2026, 12, 1), 30m, [new(rice, 10), new(beans, 5)])), HttpStatusCode.Created);

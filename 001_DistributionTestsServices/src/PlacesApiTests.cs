@@ -42,17 +42,16 @@ public class PlacesApiTests(ApiFactory api) : ApiTest(api)
     public async Task Routes_UnderARegion_CreateListGetUpdateDelete()
     {
         var client = await AdminAsync();
-        var north = await Expect<RegionResponse>(client.PostAsJsonAsync("/api/regions", new CreateRegionRequest("North")), HttpStatusCode.Created);
-        var south = await Expect<RegionResponse>(client.PostAsJsonAsync("/api/regions", new CreateRegionRequest("South")), HttpStatusCode.Created);
-        var route = await Expect<RouteResponse>(client.PostAsJsonAsync("/api/routes",
-            new CreateRouteRequest(north.Id, "R1", "Depot", "Market", 12.5m)), HttpStatusCode.Created);
-        Assert.Equal((north.Id, 12.5m), (route.RegionId, route.Length));
+        var north = await RegionAsync(client);
+        var south = await RegionAsync(client);
+        var route = await CreatedAsync<RouteResponse>(client, "/api/routes", new CreateRouteRequest(north, "R1", "Depot", "Market", 12.5m));
+        Assert.Equal((north, 12.5m), (route.RegionId, route.Length));
         Assert.Contains(await Expect<List<RouteResponse>>(client.GetAsync("/api/routes"), HttpStatusCode.OK), r => r.Id == route.Id);
 
         await Expect(client.PutAsJsonAsync($"/api/routes/{route.Id}",
-            new UpdateRouteRequest(south.Id, "R1b", "Depot", "Harbour", 20m)), HttpStatusCode.OK);
+            new UpdateRouteRequest(south, "R1b", "Depot", "Harbour", 20m)), HttpStatusCode.OK);
         var read = await Expect<RouteResponse>(client.GetAsync($"/api/routes/{route.Id}"), HttpStatusCode.OK);
-        Assert.Equal((south.Id, "R1b", "Harbour", 20m), (read.RegionId, read.RouteName, read.EndPoint, read.Length));
+        Assert.Equal((south, "R1b", "Harbour", 20m), (read.RegionId, read.RouteName, read.EndPoint, read.Length));
 
         await DeletedAsync<RouteResponse>(client, "/api/routes", route.Id, r => r.Id);
     }
@@ -96,16 +95,14 @@ public class PlacesApiTests(ApiFactory api) : ApiTest(api)
     public async Task Stores_UnderARoute_CreateListGetUpdateDelete()
     {
         var client = await AdminAsync();
-        var region = await Expect<RegionResponse>(client.PostAsJsonAsync("/api/regions", new CreateRegionRequest("East")), HttpStatusCode.Created);
-        var route = await Expect<RouteResponse>(client.PostAsJsonAsync("/api/routes",
-            new CreateRouteRequest(region.Id, "E1", "A", "B", 3m)), HttpStatusCode.Created);
-        var store = await Expect<StoreResponse>(client.PostAsJsonAsync("/api/stores",
-            new CreateStoreRequest(route.Id, "Ann", "Corner shop", "1 Main St", 1.5m, -2.25m, 100m, 50m)), HttpStatusCode.Created);
-        Assert.Equal((route.Id, -2.25m), (store.RouteId, store.Longitude));
+        var route = await RouteAsync(client, await RegionAsync(client));
+        var store = await CreatedAsync<StoreResponse>(client, "/api/stores",
+            new CreateStoreRequest(route, "Ann", "Corner shop", "1 Main St", 1.5m, -2.25m, 100m, 50m));
+        Assert.Equal((route, -2.25m), (store.RouteId, store.Longitude));
         Assert.Contains(await Expect<List<StoreResponse>>(client.GetAsync("/api/stores"), HttpStatusCode.OK), s => s.Id == store.Id);
 
         await Expect(client.PutAsJsonAsync($"/api/stores/{store.Id}",
-            new UpdateStoreRequest(route.Id, "Bob", "Big shop", "2 Main St", 1.5m, -2.25m, 0m, 75m)), HttpStatusCode.OK);
+            new UpdateStoreRequest(route, "Bob", "Big shop", "2 Main St", 1.5m, -2.25m, 0m, 75m)), HttpStatusCode.OK);
         var read = await Expect<StoreResponse>(client.GetAsync($"/api/stores/{store.Id}"), HttpStatusCode.OK);
         Assert.Equal(("Bob", "Big shop", 75m), (read.OwnerName, read.StoreName, read.CreditAmount));
 

@@ -1,9 +1,6 @@
 using System.Net;
 using System.Net.Http.Json;
-using Distribution.Features.Category;
-using Distribution.Features.Item;
 using Distribution.Features.Stock;
-using Distribution.Features.Uom;
 using Distribution.Features.Vehicle;
 using Distribution.Features.Warehouse;
 using Distribution.Models;
@@ -18,15 +15,12 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
     private async Task<Setup> SetupAsync()
     {
         var client = await AdminAsync();
-        var category = await Expect<CategorySummaryResponse>(client.PostAsJsonAsync("/api/categories", new CreateCategoryRequest("Dairy")), HttpStatusCode.Created);
-        var uom = await Expect<UomResponse>(client.PostAsJsonAsync("/api/uoms", new CreateUomRequest("Each")), HttpStatusCode.Created);
-        var item = await Expect<ItemDetailResponse>(client.PostAsJsonAsync("/api/items",
-            new CreateItemRequest($"SKU-{Guid.NewGuid():N}", "Milk", null, category.Id, null, null, uom.Id, 1m, [])), HttpStatusCode.Created);
-        var warehouse = await Expect<WarehouseResponse>(client.PostAsJsonAsync("/api/warehouses",
-            new CreateWarehouseRequest("Main", "Town", WareHouseType.DistributionCenter, null)), HttpStatusCode.Created);
-        var vehicle = await Expect<VehicleResponse>(client.PostAsJsonAsync("/api/vehicles",
-            new CreateVehicleRequest("REG", "PLATE", VehicleType.Van)), HttpStatusCode.Created);
-        return new Setup(client, item.Id, category.Id, warehouse.Id, vehicle.Id);
+        var category = await CategoryAsync(client);
+        var item = await ItemAsync(client, category, await UomAsync(client));
+        var warehouse = await CreatedAsync<WarehouseResponse>(client, "/api/warehouses",
+            new CreateWarehouseRequest("Main", "Town", WareHouseType.DistributionCenter, null));
+        var vehicle = await CreatedAsync<VehicleResponse>(client, "/api/vehicles", new CreateVehicleRequest("REG", "PLATE", VehicleType.Van));
+        return new Setup(client, item, category, warehouse.Id, vehicle.Id);
     }
 
     [Fact]
@@ -37,14 +31,14 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
 
         var adjusted = await Expect<StockMovementResponse>(client.PostAsJsonAsync("/api/stock/adjustment",
             new AdjustmentRequest(item, warehouse, LocationType.Warehouse, 10m, "COUNT")), HttpStatusCode.OK);
-        Assert.Equal(("Milk", warehouse, (Guid?)null), (adjusted.ItemName, adjusted.ToLocationId, adjusted.FromLocationId));
+        Assert.Equal(("Cola", warehouse, (Guid?)null), (adjusted.ItemName, adjusted.ToLocationId, adjusted.FromLocationId));
         await Expect(client.PostAsJsonAsync("/api/stock/transfer",
             new TransferRequest(item, warehouse, LocationType.Warehouse, vehicle, LocationType.Vehicle, 4m, null)), HttpStatusCode.OK);
         await Expect(client.PostAsJsonAsync("/api/stock/damage",
             new DamageRequest(item, vehicle, LocationType.Vehicle, 1m, "BROKEN")), HttpStatusCode.OK);
         var returned = await Expect<StockMovementResponse>(client.PostAsJsonAsync("/api/stock/customer-return",
             new CustomerReturnRequest(item, vehicle, 2m, null)), HttpStatusCode.OK);
-        Assert.Equal((MovementType.CustomerReturn, "Milk"), (returned.Type, returned.ItemName));
+        Assert.Equal((MovementType.CustomerReturn, "Cola"), (returned.Type, returned.ItemName));
         await Expect(client.PostAsJsonAsync("/api/stock/adjustment",
             new AdjustmentRequest(item, warehouse, LocationType.Warehouse, -1m, "COUNT")), HttpStatusCode.OK);
 
@@ -55,7 +49,7 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
 
         var page = await Expect<PagedResponse<StockBalanceResponse>>(
             client.GetAsync($"/api/stock/balances?itemId={item}&locationType=Vehicle"), HttpStatusCode.OK);
-        Assert.Equal((1, vehicle, "Milk"), (page.Total, Assert.Single(page.Items).LocationId, page.Items[0].ItemName));
+        Assert.Equal((1, vehicle, "Cola"), (page.Total, Assert.Single(page.Items).LocationId, page.Items[0].ItemName));
 
         // The vehicle is on the to side of the transfer and the return, and the from side of the damage.
         var atVehicle = await Expect<PagedResponse<StockMovementResponse>>(

@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Http.Json;
-using Distribution.Features.Region;
 using Distribution.Features.User;
 using Microsoft.EntityFrameworkCore;
 
@@ -33,20 +32,20 @@ public class UsersApiTests(ApiFactory api) : ApiTest(api)
     public async Task AssignScope_ReplacesTheWholeSet()
     {
         var admin = await AdminAsync();
-        var north = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("N")), HttpStatusCode.Created);
-        var south = await Expect<RegionResponse>(admin.PostAsJsonAsync("/api/regions", new CreateRegionRequest("S")), HttpStatusCode.Created);
+        var north = await RegionAsync(admin);
+        var south = await RegionAsync(admin);
         var user = (await NewUserAsync(SalesRepRoleId)).User;
 
         await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/scope",
-            new AssignUserScopeRequest([north.Id], [], [])), HttpStatusCode.NoContent);
+            new AssignUserScopeRequest([north], [], [])), HttpStatusCode.NoContent);
         // The second set keeps one region and adds another: the kept row must not clash.
         await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/scope",
-            new AssignUserScopeRequest([north.Id, south.Id], [], [])), HttpStatusCode.NoContent);
+            new AssignUserScopeRequest([north, south], [], [])), HttpStatusCode.NoContent);
         await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/scope",
-            new AssignUserScopeRequest([south.Id], [], [])), HttpStatusCode.NoContent);
+            new AssignUserScopeRequest([south], [], [])), HttpStatusCode.NoContent);
 
         var regions = await WithDbAsync(db => db.UserRegionScopes.Where(s => s.FK_UserId == user.Id).Select(s => s.FK_RegionId).ToListAsync());
-        Assert.Equal([south.Id], regions);
+        Assert.Equal([south], regions);
         await Expect(admin.PutAsJsonAsync($"/api/users/{Guid.NewGuid()}/scope",
             new AssignUserScopeRequest([], [], [])), HttpStatusCode.NotFound);
     }
