@@ -118,6 +118,18 @@ public abstract class ApiTest(ApiFactory api)
     protected static async Task<Guid> ItemAsync(HttpClient client, Guid categoryId, Guid baseUomId)
         => (await CreatedAsync<ItemDetailResponse>(client, "/api/items", NewItem(categoryId, baseUomId))).Id;
 
+    /// <summary>
+    /// Deletes the record and checks that it is gone: 404 on read and on a second delete, and out
+    /// of the list.
+    /// </summary>
+    protected static async Task DeletedAsync<T>(HttpClient client, string url, Guid id, Func<T, Guid> idOf)
+    {
+        await Expect(client.DeleteAsync($"{url}/{id}"), HttpStatusCode.NoContent);
+        await Expect(client.GetAsync($"{url}/{id}"), HttpStatusCode.NotFound);
+        await Expect(client.DeleteAsync($"{url}/{id}"), HttpStatusCode.NotFound);
+        Assert.DoesNotContain(await Expect<List<T>>(client.GetAsync(url), HttpStatusCode.OK), r => idOf(r) == id);
+    }
+
     protected async Task<T> WithDbAsync<T>(Func<AppDBContext, Task<T>> work)
     {
         using var scope = Api.Services.CreateScope();

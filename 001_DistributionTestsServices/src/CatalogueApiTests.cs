@@ -63,8 +63,7 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
         Assert.Contains(await Expect<List<BrandResponse>>(client.GetAsync("/api/brands"), HttpStatusCode.OK), b => b.Id == brand);
         await Expect(client.PutAsJsonAsync($"/api/brands/{brand}", new UpdateBrandRequest("Acme Co")), HttpStatusCode.OK);
         Assert.Equal("Acme Co", (await Expect<BrandResponse>(client.GetAsync($"/api/brands/{brand}"), HttpStatusCode.OK)).Name);
-        await Expect(client.DeleteAsync($"/api/brands/{brand}"), HttpStatusCode.NoContent);
-        await Expect(client.GetAsync($"/api/brands/{brand}"), HttpStatusCode.NotFound);
+        await DeletedAsync<BrandResponse>(client, "/api/brands", brand, b => b.Id);
 
         await Expect(client.PostAsJsonAsync("/api/sync/brands",
             new SyncBrandsPayload([new SyncBrandRequest(9101, "Erp brand 9101")])), HttpStatusCode.OK);
@@ -82,8 +81,7 @@ public class CatalogueApiTests(ApiFactory api) : ApiTest(api)
         Assert.Contains(await Expect<List<UomResponse>>(client.GetAsync("/api/uoms"), HttpStatusCode.OK), u => u.Id == box);
         await Expect(client.PutAsJsonAsync($"/api/uoms/{box}", new UpdateUomRequest("Crate")), HttpStatusCode.OK);
         Assert.Equal("Crate", (await Expect<UomResponse>(client.GetAsync($"/api/uoms/{box}"), HttpStatusCode.OK)).Name);
-        await Expect(client.DeleteAsync($"/api/uoms/{box}"), HttpStatusCode.NoContent);
-        await Expect(client.GetAsync($"/api/uoms/{box}"), HttpStatusCode.NotFound);
+        await DeletedAsync<UomResponse>(client, "/api/uoms", box, u => u.Id);
 
         // A base unit and a unit named only by a conversion are both in use.
         var each = await UomAsync(client);

@@ -15,14 +15,6 @@ namespace Distribution.Tests.Services;
 /// </summary>
 public class PlacesApiTests(ApiFactory api) : ApiTest(api)
 {
-    private async Task DeletedAsync<T>(HttpClient client, string url, Guid id, Func<T, Guid> idOf)
-    {
-        await Expect(client.DeleteAsync($"{url}/{id}"), HttpStatusCode.NoContent);
-        await Expect(client.GetAsync($"{url}/{id}"), HttpStatusCode.NotFound);
-        await Expect(client.DeleteAsync($"{url}/{id}"), HttpStatusCode.NotFound);
-        Assert.DoesNotContain(await Expect<List<T>>(client.GetAsync(url), HttpStatusCode.OK), r => idOf(r) == id);
-    }
-
     [Fact]
     public async Task Regions_CreateListGetRenameDelete()
     {
