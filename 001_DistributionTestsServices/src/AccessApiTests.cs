@@ -78,7 +78,17 @@ public class AccessApiTests(ApiFactory api) : ApiTest(api)
         Assert.Contains(orders, o => o.Id == inScope.Id);
         Assert.DoesNotContain(orders, o => o.Id == outOfScope.Id);
 
+        // A store reached through a route or region opens and takes orders like a direct one.
+        await Expect(client.GetAsync($"/api/stores/{viaRoute}"), HttpStatusCode.OK);
+        await Expect(client.GetAsync($"/api/stores/{viaRegion}"), HttpStatusCode.OK);
+        await Expect(client.GetAsync($"/api/orders/{inScope.Id}"), HttpStatusCode.OK);
+        await Expect(client.GetAsync($"/api/orders/store/{viaRoute}"), HttpStatusCode.OK);
+        await Expect(client.PostAsJsonAsync("/api/orders",
+            new CreateOrderRequest(viaRoute, DateTime.Today, 5m, [])), HttpStatusCode.Created);
+
         await Expect(client.GetAsync($"/api/stores/{outside}"), HttpStatusCode.NotFound);
         await Expect(client.GetAsync($"/api/orders/{outOfScope.Id}"), HttpStatusCode.NotFound);
+        await Expect(client.PostAsJsonAsync("/api/orders",
+            new CreateOrderRequest(outside, DateTime.Today, 5m, [])), HttpStatusCode.Forbidden);
     }
 }

@@ -10,7 +10,8 @@ public class ScopeAccessService : IScopeAccessService
 
     public ScopeAccessService(IScopeRepository repo) => _repo = repo;
 
-    public Task<bool> HasStoreScopeAsync(Guid userId, Guid storeId) => _repo.HasStoreScopeAsync(userId, storeId);
+    public async Task<bool> HasStoreScopeAsync(Guid userId, Guid storeId)
+        => await _repo.HasStoreScopeAsync(userId, storeId) || (await GetAccessibleStoreIdsAsync(userId)).Contains(storeId);
 
     public Task<bool> HasRouteScopeAsync(Guid userId, Guid routeId) => _repo.HasRouteScopeAsync(userId, routeId);
 
