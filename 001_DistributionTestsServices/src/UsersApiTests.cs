@@ -13,11 +13,14 @@ public class UsersApiTests(ApiFactory api) : ApiTest(api)
         var admin = await AdminAsync();
         var user = await Expect<UserResponse>(admin.PostAsJsonAsync("/api/users",
             new CreateUserRequest("carla", "carla-pw", "Carla", SalesRepRoleId, null)), HttpStatusCode.Created);
+        Assert.Equal("SalesRep", user.RoleName);
         await SignInAsync("carla", "carla-pw");
         Assert.Contains(await Expect<List<UserResponse>>(admin.GetAsync("/api/users"), HttpStatusCode.OK), u => u.Id == user.Id);
 
         await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}", new UpdateUserRequest("Carla Diaz")), HttpStatusCode.OK);
-        await Expect(admin.PutAsJsonAsync($"/api/users/{user.Id}/role", new AssignUserRoleRequest(RegionalManagerRoleId)), HttpStatusCode.OK);
+        var assigned = await Expect<UserResponse>(admin.PutAsJsonAsync($"/api/users/{user.Id}/role",
+            new AssignUserRoleRequest(RegionalManagerRoleId)), HttpStatusCode.OK);
+        Assert.Equal("RegionalManager", assigned.RoleName);
         var read = await Expect<UserResponse>(admin.GetAsync($"/api/users/{user.Id}"), HttpStatusCode.OK);
         Assert.Equal(("Carla Diaz", RegionalManagerRoleId, "RegionalManager"), (read.FullName, read.RoleId, read.RoleName));
         Assert.NotNull(read.UpdatedAt);

@@ -67,7 +67,7 @@ public class UserService
             throw;
         }
 
-        return ToResponse(user);
+        return ToResponse((await _userRepo.GetByIdAsync(user.Id))!);
     }
 
     public async Task<UserResponse?> UpdateAsync(Guid id, UpdateUserRequest request, CancellationToken ct = default)
@@ -114,7 +114,7 @@ public class UserService
             throw;
         }
 
-        return ToResponse(user);
+        return ToResponse((await _userRepo.GetByIdAsync(user.Id))!);
     }
 
     /// <summary>
