@@ -61,10 +61,15 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
         var before = Uri.EscapeDataString(DateTime.Now.AddMinutes(-1).ToString("o"));
         Assert.Equal(0, (await Expect<PagedResponse<StockMovementResponse>>(
             client.GetAsync($"/api/stock/movements?itemId={item}&to={before}"), HttpStatusCode.OK)).Total);
+
+        // Five write-offs at once that the warehouse's 5 covers only once: one goes through.
+        var damages = await Task.WhenAll(Enumerable.Range(0, 5).Select(_ => client.PostAsJsonAsync("/api/stock/damage",
+            new DamageRequest(item, warehouse, LocationType.Warehouse, 3m, "BROKEN"))));
+        Assert.Single(damages, d => d.IsSuccessStatusCode);
     }
 
     [Fact]
-    public async Task TooLittleStock_NegativeAdjustment_AndForbiddenReturn_GiveBadRequest()
+    public async Task TooLittleStock_NegativeQuantities_AndForbiddenReturn_GiveBadRequest()
     {
         var (client, item, category, warehouse, vehicle) = await SetupAsync();
         await Expect(client.PostAsJsonAsync("/api/stock/transfer",
@@ -77,6 +82,10 @@ public class StockApiTests(ApiFactory api) : ApiTest(api)
             new DamageRequest(item, warehouse, LocationType.Warehouse, 4m, "BROKEN")), HttpStatusCode.BadRequest);
         await Expect(client.PostAsJsonAsync("/api/stock/adjustment",
             new AdjustmentRequest(item, warehouse, LocationType.Warehouse, -4m, "COUNT")), HttpStatusCode.BadRequest);
+        await Expect(client.PostAsJsonAsync("/api/stock/damage",
+            new DamageRequest(item, warehouse, LocationType.Warehouse, -2m, "BROKEN")), HttpStatusCode.BadRequest);
+        await Expect(client.PostAsJsonAsync("/api/stock/customer-return",
+            new CustomerReturnRequest(item, vehicle, -1m, null)), HttpStatusCode.BadRequest);
         // A location with no balance yet holds nothing to take away.
         await Expect(client.PostAsJsonAsync("/api/stock/adjustment",
             new AdjustmentRequest(item, vehicle, LocationType.Vehicle, -1m, "COUNT")), HttpStatusCode.BadRequest);

@@ -1768,6 +1768,7 @@ namespace Distribution.Migrations
                         .HasColumnType("int");
 
                     b.Property<decimal>("Quantity")
+                        .IsConcurrencyToken()
                         .HasColumnType("decimal(65,30)");
 
                     b.Property<DateTime>("UpdatedAt")

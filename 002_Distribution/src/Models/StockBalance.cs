@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Distribution.Models;
@@ -11,6 +12,7 @@ public class StockBalance
     public Guid FK_ItemId { get; set; }
     public Guid LocationId { get; set; }
     public LocationType LocationType { get; set; }
+    [ConcurrencyCheck]
     public decimal Quantity { get; set; }
     public DateTime UpdatedAt { get; set; } = DateTime.Now;
 

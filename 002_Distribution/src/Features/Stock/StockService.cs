@@ -75,7 +75,8 @@ public class StockService(
         CancellationToken ct = default)
     {
         // The stock check runs before the transaction begins, so another write can change the
-        // balance between this check and the debit.
+        // balance between this check and the debit; Quantity is a concurrency token, so the commit
+        // then fails instead of overwriting that write.
         await EnsureStockAsync(request.ItemId, request.FromLocationId, request.Quantity);
 
         var movement = new StockMovement
@@ -264,11 +265,12 @@ public class StockService(
     }
 
     /// <summary>
-    /// Throws when no balance row exists. This method does not check sufficiency itself; callers
-    /// rely on EnsureStockAsync having run first.
+    /// Throws when no balance row exists or the quantity is negative. This method does not check
+    /// sufficiency itself; callers rely on EnsureStockAsync having run first.
     /// </summary>
     private async Task DebitBalanceAsync(Guid itemId, Guid locationId, decimal quantity)
     {
+        if (quantity < 0) throw new InvalidOperationException("Quantity must not be negative.");
         var balance = await repo.GetBalanceAsync(itemId, locationId)
             ?? throw new InvalidOperationException("No stock balance found.");
 
@@ -279,11 +281,12 @@ public class StockService(
 
     /// <summary>
     /// Creates the balance row on the first credit, or increments the existing row and stamps
-    /// UpdatedAt with local time.
+    /// UpdatedAt with local time. Throws when the quantity is negative.
     /// </summary>
     private async Task CreditBalanceAsync(
         Guid itemId, Guid locationId, LocationType locationType, decimal quantity)
     {
+        if (quantity < 0) throw new InvalidOperationException("Quantity must not be negative.");
         var balance = await repo.GetBalanceAsync(itemId, locationId);
 
         if (balance is null)
