@@ -19,7 +19,7 @@ public class RegionRepository : IRegionRepository
         _context = context;
     }
 
-    public async Task<Distribution.Models.Region> GetByIdAsync(Guid id)
+    public async Task<Distribution.Models.Region?> GetByIdAsync(Guid id)
     {
         // Returns null when no row has this id, including inactive rows.
         return await _context.Regions.FindAsync(id);

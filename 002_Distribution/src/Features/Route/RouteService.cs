@@ -53,7 +53,7 @@ public class RouteService
             route.CreatedAt);
     }
 
-    public async Task<RouteResponse?> CreateAsync(CreateRouteRequest request, CancellationToken ct = default)
+    public async Task<RouteResponse> CreateAsync(CreateRouteRequest request, CancellationToken ct = default)
     {
         // Id, IsActive and CreatedAt are not set here; the response reads whatever the model or
         // save leaves in them.

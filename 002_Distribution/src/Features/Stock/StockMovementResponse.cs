@@ -16,7 +16,7 @@ public record StockMovementResponse(
     LocationType? ToLocationType,
     decimal Quantity,
     MovementType Type,
-    string ReasonCode,
+    string? ReasonCode,
     Guid? ReferenceId,
     DateTime CreatedAt,
     Guid CreatedBy

@@ -16,11 +16,10 @@ public class UomService
 
     public async Task<List<UomResponse>> GetAllAsync()
     {
-        var list = (await repo.GetAllAsync())
+        return (await repo.GetAllAsync())
             .Where(u => u.IsActive)
             .Select(u => new UomResponse(u.Id, u.Name, u.IsActive, u.CreatedAt))
             .ToList();
-        return list;
     }
 
     public async Task<UomResponse?> GetByIdAsync(Guid id)

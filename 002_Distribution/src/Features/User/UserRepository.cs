@@ -20,7 +20,7 @@ public class UserRepository : IUserRepository
     public async Task<Models.User?> GetByUsernameAsync(string username)
         => await _context.Users.Include(u => u.Role).FirstOrDefaultAsync(u => u.Username == username);
 
-    public async Task<List<Models.User>?> GetAllAsync()
+    public async Task<List<Models.User>> GetAllAsync()
         => await _context.Users.Include(u => u.Role).ToListAsync();
 
     public async Task AddAsync(Models.User entity)
@@ -43,13 +43,13 @@ public class UserRepository : IUserRepository
     /// Only active scope rows are returned; rows flagged inactive stay in the table but are ignored
     /// here.
     /// </summary>
-    public async Task<List<UserRegionScope>?> GetRegionScopesAsync(Guid userId)
+    public async Task<List<UserRegionScope>> GetRegionScopesAsync(Guid userId)
         => await _context.UserRegionScopes.Where(s => s.FK_UserId == userId && s.IsActive).ToListAsync();
 
-    public async Task<List<UserRouteScope>?> GetRouteScopesAsync(Guid userId)
+    public async Task<List<UserRouteScope>> GetRouteScopesAsync(Guid userId)
         => await _context.UserRouteScopes.Where(s => s.FK_UserId == userId && s.IsActive).ToListAsync();
 
-    public async Task<List<UserStoreScope>?> GetStoreScopesAsync(Guid userId)
+    public async Task<List<UserStoreScope>> GetStoreScopesAsync(Guid userId)
         => await _context.UserStoreScopes.Where(s => s.FK_UserId == userId && s.IsActive).ToListAsync();
 
     /// <summary>
